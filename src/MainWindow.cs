@@ -1,0 +1,106 @@
+using System;
+using System.Diagnostics;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DjvuConverterWizard
+{
+	public partial class MainWindow : Form
+	{
+		/// <summary>
+		/// Splits sInput around two markers found by position: wPara gets the trimmed text between
+		/// them, and the return value is what follows the second marker. If either marker is
+		/// missing, sInput comes back unchanged.
+		/// </summary>
+		private string ConvertDeviceN(string sInput, out string wPara)
+		{
+			if (string.IsNullOrEmpty(sInput))
+			{
+				wPara = "";
+				return sInput;
+			}
+			wPara = "";
+			try
+			{
+				int num = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3121));
+				if (num >= 0)
+				{
+					// The offsets 14 and 7 are fixed skips past the first and second markers, so
+					// the value starts 14 characters after num.
+					int num2 = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3150), num + 14);
+					// Requires at least one character between the markers; an empty gap leaves
+					// wPara empty and sInput unchanged.
+					if (num2 > num && num2 - num - 14 > 0)
+					{
+						wPara = sInput.Substring(num + 14, num2 - num - 14).Trim();
+						sInput = sInput.Substring(num2 + 7, sInput.Length - num2 - 7);
+					}
+				}
+			}
+			catch
+			{
+			}
+			return sInput;
+		}
+
+		private string ConvertToPlainText(string exeFile, string sArguments, bool bRedirectLines = false)
+		{
+			ProcessStartInfo processStartInfo = new ProcessStartInfo(exeFile, sArguments);
+			processStartInfo.UseShellExecute = false;
+			processStartInfo.CreateNoWindow = true;
+			processStartInfo.RedirectStandardOutput = true;
+			processStartInfo.RedirectStandardError = true;
+			ProcessStartInfo processStartInfo2 = processStartInfo;
+			string text = null;
+			StreamReader streamReader = null;
+			try
+			{
+				Process process = Process.Start(processStartInfo2);
+				if (bRedirectLines)
+				{
+					streamReader = process.StandardError;
+					// Each stderr line is relayed as it arrives. The loop stops once the process
+					// has exited or the flag is set, and DoEvents keeps the form responsive
+					// meanwhile.
+					while (true)
+					{
+						text = streamReader.ReadLine();
+						Map2Unicode2(text);
+						if (process.HasExited)
+						{
+							break;
+						}
+						if (cd5094b6746379c6cce1cdd69f7554dd7)
+						{
+							break;
+						}
+						Application.DoEvents();
+					}
+				}
+				else
+				{
+					// Waits for exit before reading stderr to the end, and returns all of it.
+					process.WaitForExit();
+					streamReader = process.StandardError;
+					text = streamReader.ReadToEnd();
+				}
+				process.Close();
+			}
+			catch (Exception ex)
+			{
+				DialogResult dialogResult = MessageBox.Show(ex.Message, A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3165), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				text = string.Empty;
+			}
+			finally
+			{
+				if (streamReader != null)
+				{
+					streamReader.Close();
+					streamReader.Dispose();
+				}
+			}
+			return text;
+		}
+	}
+}
