@@ -60,14 +60,14 @@ namespace DjvuConverterWizard
 				if (bRedirectLines)
 				{
 					streamReader = process.StandardError;
-					// Each stderr line is relayed as it arrives. The loop stops once the process
-					// has exited or the flag is set, and DoEvents keeps the form responsive
-					// meanwhile.
+					// Each stderr line is relayed as it arrives. The loop stops once stderr has
+					// ended and the process has exited, or the flag is set, and DoEvents keeps the
+					// form responsive meanwhile.
 					while (true)
 					{
 						text = streamReader.ReadLine();
 						Map2Unicode2(text);
-						if (process.HasExited)
+						if (text == null && process.HasExited)
 						{
 							break;
 						}
