@@ -24,7 +24,6 @@ namespace DjvuConverterWizard
 			btnStop.Text = "Stop";
 			btnStop.Click += btnStop_Click;
 			txtLog.Multiline = true;
-			txtLog.ReadOnly = true;
 			txtLog.ScrollBars = ScrollBars.Vertical;
 			txtLog.Dock = DockStyle.Fill;
 			Controls.Add(txtLog);

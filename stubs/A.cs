@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's string helper: it decodes nothing and hands back a placeholder naming the id.
+// Stand-in for the hidden-string helper: decodes nothing, gives a placeholder.
 namespace A
 {
 	internal static class c9bfd01f3d3a5e56a11cc7183259b410f
