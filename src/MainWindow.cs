@@ -57,6 +57,7 @@ namespace DjvuConverterWizard
 			try
 			{
 				Process process = Process.Start(processStartInfo2);
+				process.BeginOutputReadLine();
 				if (bRedirectLines)
 				{
 					streamReader = process.StandardError;
@@ -80,10 +81,10 @@ namespace DjvuConverterWizard
 				}
 				else
 				{
-					// Waits for exit before reading stderr to the end, and returns all of it.
-					process.WaitForExit();
+					// Reads stderr to the end, then waits for exit, and returns all of it.
 					streamReader = process.StandardError;
 					text = streamReader.ReadToEnd();
+					process.WaitForExit();
 				}
 				process.Close();
 			}

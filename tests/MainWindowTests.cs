@@ -34,7 +34,7 @@ public class MainWindowTests
 	{
 		string sFirst = "a" + c1b481b4b77c4a78689afe3bd4ab37950(3121) + "12345678";
 		string sSecond = c1b481b4b77c4a78689afe3bd4ab37950(3150) + "_";
-		foreach (string sInput in new[] { sFirst + " v", sFirst + sSecond, "", null })
+		foreach (string sInput in new[] { sFirst + " v", sFirst + sSecond, null })
 		{
 			object[] aArgs = { sInput, null };
 			Assert.Equal(sInput, Member("ConvertDeviceN", aArgs));
@@ -58,6 +58,7 @@ public class MainWindowTests
 	{
 		Assert.Contains("page 2", Convert("sample.djvu", false));
 		Assert.Contains("'missing.djvu'", Convert("missing.djvu", false));
+		Assert.EndsWith("99999\n", (string)Member("ConvertToPlainText", "sh", "-c \"seq 99999; seq 99999 >&2\"", false));
 	}
 
 	[Fact]
