@@ -12,7 +12,7 @@ namespace DjvuConverterWizard
 		private Button btnStop = new Button();
 		private Label lblPara = new Label();
 		private TextBox txtLog = new TextBox();
-		private bool cd5094b6746379c6cce1cdd69f7554dd7;
+		private bool bStopRequested;
 
 		public MainWindow()
 		{
@@ -36,7 +36,7 @@ namespace DjvuConverterWizard
 
 		private void btnConvert_Click(object sender, EventArgs e)
 		{
-			cd5094b6746379c6cce1cdd69f7554dd7 = false;
+			bStopRequested = false;
 			txtLog.Clear();
 			string sFile = txtFile.Text;
 			string sText = ConvertToPlainText("ddjvu", "-verbose -format=pdf \"" + sFile + "\" \"" + Path.ChangeExtension(sFile, ".pdf") + "\"", chkLines.Checked);
@@ -48,7 +48,7 @@ namespace DjvuConverterWizard
 
 		private void btnStop_Click(object sender, EventArgs e)
 		{
-			cd5094b6746379c6cce1cdd69f7554dd7 = true;
+			bStopRequested = true;
 		}
 
 		private void Map2Unicode2(string sLine)

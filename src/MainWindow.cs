@@ -72,7 +72,7 @@ namespace DjvuConverterWizard
 						{
 							break;
 						}
-						if (cd5094b6746379c6cce1cdd69f7554dd7)
+						if (bStopRequested)
 						{
 							break;
 						}
