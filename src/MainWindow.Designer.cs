@@ -42,7 +42,7 @@ namespace DjvuConverterWizard
 			string sText = ConvertToPlainText("ddjvu", "-verbose -format=pdf \"" + sFile + "\" \"" + Path.ChangeExtension(sFile, ".pdf") + "\"", chkLines.Checked);
 			if (!chkLines.Checked)
 			{
-				Map2Unicode2(sText);
+				ShowLine(sText);
 			}
 		}
 
@@ -51,7 +51,7 @@ namespace DjvuConverterWizard
 			bStopRequested = true;
 		}
 
-		private void Map2Unicode2(string sLine)
+		private void ShowLine(string sLine)
 		{
 			if (sLine == null)
 			{

@@ -67,7 +67,7 @@ namespace DjvuConverterWizard
 					while (true)
 					{
 						text = streamReader.ReadLine();
-						Map2Unicode2(text);
+						ShowLine(text);
 						if (text == null && process.HasExited)
 						{
 							break;
