@@ -58,7 +58,7 @@ namespace DjvuConverterWizard
 				return;
 			}
 			string sPara;
-			sLine = ConvertDeviceN(sLine, out sPara);
+			sLine = SplitPara(sLine, out sPara);
 			if (sPara != "")
 			{
 				lblPara.Text = sPara;

@@ -13,7 +13,7 @@ namespace DjvuConverterWizard
 		/// them, and the return value is what follows the second marker. If either marker is
 		/// missing, sInput comes back unchanged.
 		/// </summary>
-		private string ConvertDeviceN(string sInput, out string wPara)
+		private string SplitPara(string sInput, out string wPara)
 		{
 			if (string.IsNullOrEmpty(sInput))
 			{

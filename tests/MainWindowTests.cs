@@ -30,18 +30,18 @@ public class MainWindowTests
 	}
 
 	[Fact]
-	public void ConvertDeviceNSplitsAroundBothMarkers()
+	public void SplitParaSplitsAroundBothMarkers()
 	{
 		string sFirst = "a" + c1b481b4b77c4a78689afe3bd4ab37950(3121) + "12345678";
 		string sSecond = c1b481b4b77c4a78689afe3bd4ab37950(3150) + "_";
 		foreach (string sInput in new[] { sFirst + " v", sFirst + sSecond, null })
 		{
 			object[] aArgs = { sInput, null };
-			Assert.Equal(sInput, Member("ConvertDeviceN", aArgs));
+			Assert.Equal(sInput, Member("SplitPara", aArgs));
 			Assert.Equal("", aArgs[1]);
 		}
 		object[] aBoth = { sFirst + " v " + sSecond + "tail", null };
-		Assert.Equal("tail", Member("ConvertDeviceN", aBoth));
+		Assert.Equal("tail", Member("SplitPara", aBoth));
 		Assert.Equal("v", aBoth[1]);
 	}
 
