@@ -39,7 +39,7 @@ namespace DjvuConverterWizard
 			bStopRequested = false;
 			txtLog.Clear();
 			string sFile = txtFile.Text;
-			string sText = ConvertToPlainText("ddjvu", "-verbose -format=pdf \"" + sFile + "\" \"" + Path.ChangeExtension(sFile, ".pdf") + "\"", chkLines.Checked);
+			string sText = RunTool("ddjvu", "-verbose -format=pdf \"" + sFile + "\" \"" + Path.ChangeExtension(sFile, ".pdf") + "\"", chkLines.Checked);
 			if (!chkLines.Checked)
 			{
 				ShowLine(sText);

@@ -44,7 +44,7 @@ namespace DjvuConverterWizard
 			return sInput;
 		}
 
-		private string ConvertToPlainText(string exeFile, string sArguments, bool bRedirectLines = false)
+		private string RunTool(string exeFile, string sArguments, bool bRedirectLines = false)
 		{
 			ProcessStartInfo processStartInfo = new ProcessStartInfo(exeFile, sArguments);
 			processStartInfo.UseShellExecute = false;

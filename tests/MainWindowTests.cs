@@ -58,7 +58,7 @@ public class MainWindowTests
 	{
 		Assert.Contains("page 2", Convert("sample.djvu", false));
 		Assert.Contains("'missing.djvu'", Convert("missing.djvu", false));
-		Assert.EndsWith("99999\n", (string)Member("ConvertToPlainText", "sh", "-c \"seq 99999; seq 99999 >&2\"", false));
+		Assert.EndsWith("99999\n", (string)Member("RunTool", "sh", "-c \"seq 99999; seq 99999 >&2\"", false));
 	}
 
 	[Fact]
@@ -66,7 +66,7 @@ public class MainWindowTests
 	{
 		window.Show();
 		((Button)Member("btnStop")).PerformClick();
-		Member("ConvertToPlainText", "sh", "-c \"echo one >&2; echo two >&2\"", true);
+		Member("RunTool", "sh", "-c \"echo one >&2; echo two >&2\"", true);
 		Assert.Equal("one" + Environment.NewLine, ((TextBox)Member("txtLog")).Text);
 	}
 }
