@@ -23,18 +23,18 @@ namespace DjvuConverterWizard
 			wPara = "";
 			try
 			{
-				int num = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3121));
-				if (num >= 0)
+				int iStart = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3121));
+				if (iStart >= 0)
 				{
 					// The offsets 14 and 7 are fixed skips past the first and second markers, so
-					// the value starts 14 characters after num.
-					int num2 = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3150), num + 14);
+					// the value starts 14 characters after iStart.
+					int iEnd = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3150), iStart + 14);
 					// Requires at least one character between the markers; an empty gap leaves
 					// wPara empty and sInput unchanged.
-					if (num2 > num && num2 - num - 14 > 0)
+					if (iEnd > iStart && iEnd - iStart - 14 > 0)
 					{
-						wPara = sInput.Substring(num + 14, num2 - num - 14).Trim();
-						sInput = sInput.Substring(num2 + 7, sInput.Length - num2 - 7);
+						wPara = sInput.Substring(iStart + 14, iEnd - iStart - 14).Trim();
+						sInput = sInput.Substring(iEnd + 7, sInput.Length - iEnd - 7);
 					}
 				}
 			}
