@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
