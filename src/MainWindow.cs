@@ -50,12 +50,11 @@ namespace DjvuConverterWizard
 			processStartInfo.CreateNoWindow = true;
 			processStartInfo.RedirectStandardOutput = true;
 			processStartInfo.RedirectStandardError = true;
-			ProcessStartInfo processStartInfo2 = processStartInfo;
 			string text = null;
 			StreamReader streamReader = null;
 			try
 			{
-				Process process = Process.Start(processStartInfo2);
+				Process process = Process.Start(processStartInfo);
 				process.BeginOutputReadLine();
 				if (bRedirectLines)
 				{
@@ -89,7 +88,7 @@ namespace DjvuConverterWizard
 			}
 			catch (Exception ex)
 			{
-				DialogResult dialogResult = MessageBox.Show(ex.Message, A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3165), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3165), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				text = string.Empty;
 			}
 			finally
