@@ -8,18 +8,18 @@ namespace DjvuConverterWizard
 	public partial class MainWindow : Form
 	{
 		/// <summary>
-		/// Splits sInput around two markers found by position: wPara gets the trimmed text between
+		/// Splits sInput around two markers found by position: sPara gets the trimmed text between
 		/// them, and the return value is what follows the second marker. If either marker is
 		/// missing, sInput comes back unchanged.
 		/// </summary>
-		private string SplitPara(string sInput, out string wPara)
+		private string SplitPara(string sInput, out string sPara)
 		{
 			if (string.IsNullOrEmpty(sInput))
 			{
-				wPara = "";
+				sPara = "";
 				return sInput;
 			}
-			wPara = "";
+			sPara = "";
 			try
 			{
 				int iStart = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3121));
@@ -29,10 +29,10 @@ namespace DjvuConverterWizard
 					// the value starts 14 characters after iStart.
 					int iEnd = sInput.IndexOf(A.c9bfd01f3d3a5e56a11cc7183259b410f.c1b481b4b77c4a78689afe3bd4ab37950(3150), iStart + 14);
 					// Requires at least one character between the markers; an empty gap leaves
-					// wPara empty and sInput unchanged.
+					// sPara empty and sInput unchanged.
 					if (iEnd > iStart && iEnd - iStart - 14 > 0)
 					{
-						wPara = sInput.Substring(iStart + 14, iEnd - iStart - 14).Trim();
+						sPara = sInput.Substring(iStart + 14, iEnd - iStart - 14).Trim();
 						sInput = sInput.Substring(iEnd + 7, sInput.Length - iEnd - 7);
 					}
 				}
